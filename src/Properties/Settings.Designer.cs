@@ -12,5 +12,23 @@ namespace OSSEventManager.Properties {
                 return defaultInstance;
             }
         }
+        
+        [global::System.Configuration.ApplicationScopedSettingAttribute()]
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        [global::System.Configuration.DefaultSettingValueAttribute("/usr/lib/mono/gac")]
+        public string GacPath {
+            get {
+                return ((string)(this["GacPath"]));
+            }
+        }
+        
+        [global::System.Configuration.ApplicationScopedSettingAttribute()]
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        [global::System.Configuration.DefaultSettingValueAttribute("AsmCache.txt")]
+        public string CacheFile {
+            get {
+                return ((string)(this["CacheFile"]));
+            }
+        }
     }
 }
