@@ -44,7 +44,7 @@ namespace OSSEventManager {
             // 
             this.textBoxAssembly.Location = new System.Drawing.Point(70, 6);
             this.textBoxAssembly.Name = "textBoxAssembly";
-            this.textBoxAssembly.Size = new System.Drawing.Size(237, 21);
+            this.textBoxAssembly.Size = new System.Drawing.Size(190, 21);
             this.textBoxAssembly.TabIndex = 1;
             // 
             // labelClass
@@ -59,7 +59,7 @@ namespace OSSEventManager {
             // 
             this.textBoxClass.Location = new System.Drawing.Point(70, 36);
             this.textBoxClass.Name = "textBoxClass";
-            this.textBoxClass.Size = new System.Drawing.Size(237, 21);
+            this.textBoxClass.Size = new System.Drawing.Size(190, 21);
             this.textBoxClass.TabIndex = 3;
             // 
             // labelType
@@ -75,12 +75,12 @@ namespace OSSEventManager {
             this.comboBoxType.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             this.comboBoxType.Location = new System.Drawing.Point(70, 66);
             this.comboBoxType.Name = "comboBoxType";
-            this.comboBoxType.Size = new System.Drawing.Size(237, 20);
+            this.comboBoxType.Size = new System.Drawing.Size(190, 20);
             this.comboBoxType.TabIndex = 5;
             // 
             // buttonAdd
             // 
-            this.buttonAdd.Location = new System.Drawing.Point(232, 96);
+            this.buttonAdd.Location = new System.Drawing.Point(185, 96);
             this.buttonAdd.Name = "buttonAdd";
             this.buttonAdd.Size = new System.Drawing.Size(75, 21);
             this.buttonAdd.TabIndex = 6;

@@ -194,8 +194,7 @@ namespace OSSEventManager.Tests {
             PictureBox logo = Find<PictureBox>("pictureBoxLogo");
             MethodInfo onClick = typeof(Control).GetMethod("OnClick", BindingFlags.NonPublic | BindingFlags.Instance);
             string about = Modal(() => onClick.Invoke(logo, new object[] { EventArgs.Empty }));
-            Assert.StartsWith("OSSEventManager|Version 1.0.0", about);
-            Assert.EndsWith("|OK", about);
+            Assert.Equal("OSSEventManager|Version 1.0.0|OK", about);
         }
 
         [Fact]
