@@ -120,7 +120,7 @@ namespace OSSEventManager.Tests {
 
         /// <summary>
         /// Runs the action, closes the first modal window it opens from a timer and returns that
-        /// window's text, or null when none opened.
+        /// window's text (Mono's message box keeps it in msgbox_text), or null when none opened.
         /// </summary>
         private static string Modal(Action action) {
             string text = null;
