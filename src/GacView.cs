@@ -50,14 +50,12 @@ namespace OSSEventManager {
                 newerThan = File.GetLastWriteTime(Settings.Default.CacheFile);
             }
             if (type != GetGacListType.CacheFile) {
-                List<string> lines = list.ConvertAll(h => h.ToString());
                 foreach (AssemblyHandler handler in ScanGac(newerThan)) {
-                    if (!lines.Contains(handler.ToString())) {
-                        lines.Add(handler.ToString());
+                    if (!list.Exists(h => h.ToString() == handler.ToString())) {
                         list.Add(handler);
                     }
                 }
-                File.WriteAllLines(Settings.Default.CacheFile, lines.ToArray());
+                File.WriteAllLines(Settings.Default.CacheFile, list.ConvertAll(h => h.ToString()).ToArray());
             }
             _assemblyList = list;
             DrawView();
