@@ -154,8 +154,9 @@ namespace OSSEventManager {
         }
 
         private void pictureBoxLogo_Click(object sender, EventArgs e) {
-            AboutBox about = new AboutBox();
-            about.ShowDialog();
+            using (AboutBox about = new AboutBox()) {
+                about.ShowDialog();
+            }
         }
     }
 }

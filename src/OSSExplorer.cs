@@ -105,7 +105,7 @@ namespace OSSEventManager {
             _selObj = node.Tag;
             if (node != null && node.Tag != null && node.Tag is SPList) {
                 OSSExpEventArgs ee = new OSSExpEventArgs(node.Tag as SPList);
-                ListSelected(node, ee);
+                ListSelected?.Invoke(node, ee);
             }
         }
 

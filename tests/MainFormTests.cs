@@ -168,6 +168,19 @@ namespace OSSEventManager.Tests {
             Assert.Equal("Root web", root.ToolTipText);
             Assert.Equal(new[] { "Sub", "Closed", "Docs", "Locked" }, Texts(root.Nodes));
             Assert.Equal(2, Node(root.Nodes, "Docs").ImageIndex);
+
+            // An explorer with no ListSelected handler still selects a list.
+            using (Form form = new Form()) {
+                OSSExplorer explorer = new OSSExplorer();
+                form.Controls.Add(explorer);
+                form.Show();
+                explorer.StartExplorer();
+                TreeView view = (TreeView)explorer.Controls.Find("explorerView", true)[0];
+                view.SelectedNode = view.Nodes[0];
+                view.SelectedNode = view.Nodes[0].Nodes[0];
+                view.SelectedNode = Node(view.SelectedNode.Nodes, "Docs");
+                Assert.IsAssignableFrom<SPList>(explorer.Selected);
+            }
         }
 
         [Fact]
