@@ -106,12 +106,12 @@ namespace OSSEventManager.Tests {
         }
 
         /// <summary>
-        /// Selects Root under Web80, loading both levels.
+        /// Selects Root under Web80 in the site tree, loading both levels.
         /// </summary>
-        private TreeNode OpenRoot() {
-            Sites.SelectedNode = Sites.Nodes[0];
-            Sites.SelectedNode = Sites.Nodes[0].Nodes[0];
-            return Sites.Nodes[0].Nodes[0];
+        private static TreeNode OpenRoot(TreeView sites) {
+            sites.SelectedNode = sites.Nodes[0];
+            sites.SelectedNode = sites.Nodes[0].Nodes[0];
+            return sites.Nodes[0].Nodes[0];
         }
 
         private void Click(string button) {
@@ -163,7 +163,7 @@ namespace OSSEventManager.Tests {
         [Fact]
         public void SelectingWebApplicationThenWebLoadsSitesWebsAndVisibleLists() {
             Start();
-            TreeNode root = OpenRoot();
+            TreeNode root = OpenRoot(Sites);
             Assert.Equal(new[] { "Root" }, Texts(Sites.Nodes[0].Nodes));
             Assert.Equal("Root web", root.ToolTipText);
             Assert.Equal(new[] { "Sub", "Closed", "Docs", "Locked" }, Texts(root.Nodes));
@@ -176,9 +176,7 @@ namespace OSSEventManager.Tests {
                 form.Show();
                 explorer.StartExplorer();
                 TreeView view = (TreeView)explorer.Controls.Find("explorerView", true)[0];
-                view.SelectedNode = view.Nodes[0];
-                view.SelectedNode = view.Nodes[0].Nodes[0];
-                view.SelectedNode = Node(view.SelectedNode.Nodes, "Docs");
+                view.SelectedNode = Node(OpenRoot(view).Nodes, "Docs");
                 Assert.IsAssignableFrom<SPList>(explorer.Selected);
             }
         }
@@ -186,7 +184,7 @@ namespace OSSEventManager.Tests {
         [Fact]
         public void UnmanageableListAndDeniedNodesTurnGrayWithTheirMessage() {
             Start();
-            TreeNode root = OpenRoot();
+            TreeNode root = OpenRoot(Sites);
             TreeNode locked = Node(root.Nodes, "Locked");
             Assert.Equal("You may not have the permissions to manage this list.", Modal(() => Sites.SelectedNode = locked));
             Assert.Equal(5, locked.ImageIndex);
@@ -273,7 +271,7 @@ namespace OSSEventManager.Tests {
         public void SelectingListChecksInstalledHandlersAndShowsReceiversMissingFromGac() {
             File.Copy(typeof(AuditReceiver).Assembly.Location, GacCopy);
             Start();
-            Sites.SelectedNode = Node(OpenRoot().Nodes, "Docs");
+            Sites.SelectedNode = Node(OpenRoot(Sites).Nodes, "Docs");
             Assert.Equal(new[] { Audit, "Other.Receiver" }, Texts(Gac.Nodes));
             Assert.Equal(new[] { true, false }, Gac.Nodes[0].Nodes.Cast<TreeNode>().Select(n => n.Checked));
             Assert.True(Node(Gac.Nodes[1].Nodes, "ItemUpdated").Checked);
@@ -297,7 +295,7 @@ namespace OSSEventManager.Tests {
             File.Copy(typeof(AuditReceiver).Assembly.Location, GacCopy);
             Start();
             Assert.Equal("You must select a list from Site List first.", Modal(() => Click("buttonUpdate")));
-            Sites.SelectedNode = Node(OpenRoot().Nodes, "Docs");
+            Sites.SelectedNode = Node(OpenRoot(Sites).Nodes, "Docs");
             Node(Gac.Nodes[0].Nodes, "ItemAdded").Checked = false;
             Node(Gac.Nodes[0].Nodes, "ItemDeleting").Checked = true;
             Assert.Equal("List Docs Update Succeed!", Modal(() => Click("buttonUpdate")));
