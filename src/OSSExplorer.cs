@@ -26,10 +26,8 @@ namespace OSSEventManager {
         public void StartExplorer() {
             explorerView.Nodes.Clear();
             try {
-                SPWebApplication webApp;
                 TreeNode node;
-                foreach (SPWebApplication elem in SPWebService.ContentService.WebApplications) {
-                    webApp = (SPWebApplication)elem;
+                foreach (SPWebApplication webApp in SPWebService.ContentService.WebApplications) {
                     node = explorerView.Nodes.Add(webApp.Name);
                     node.ImageIndex = 0;
                     node.SelectedImageIndex = 0;
