@@ -102,8 +102,7 @@ namespace OSSEventManager {
             TreeNode node = e.Node;
             _selObj = node.Tag;
             if (node != null && node.Tag != null && node.Tag is SPList) {
-                OSSExpEventArgs ee = new OSSExpEventArgs(node.Tag as SPList);
-                ListSelected?.Invoke(node, ee);
+                ListSelected?.Invoke(node, new OSSExpEventArgs(node.Tag as SPList));
             }
         }
 
