@@ -16,11 +16,11 @@ namespace OSSEventManager {
             // Cache line format is "assembly;class;type", for example
             // "A.dll;NS.Handler;ItemAdded". Any other field count leaves every field null and Type
             // at its default value.
-            string[] tmp = line.Split(';');
-            if (tmp.Length == 3) {
-                _assembly = tmp[0];
-                _class = tmp[1];
-                _method = tmp[2];
+            string[] fields = line.Split(';');
+            if (fields.Length == 3) {
+                _assembly = fields[0];
+                _class = fields[1];
+                _method = fields[2];
 				// Enum.Parse throws on a type name that is not a SPEventReceiverType member, so
 				// one bad cache line fails the whole constructor.
 				_type = (SPEventReceiverType)Enum.Parse(typeof(SPEventReceiverType), _method);
